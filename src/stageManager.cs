@@ -107,6 +107,23 @@ public dfTweenVector3 Bottom;
 		PlayerPrefs.SetInt("highScore", currentPain);
 		recordStar.IsVisible=true;
 		}
+		
+		// Enough pain finishes the stage and opens its next start positions; saved progress only
+		// ever goes up.
+		if(currentPain>=stageGoal){
+		haveFinishedStage=true;
+		if(PlayerPrefs.GetInt("stageIs")<currentStage){
+		PlayerPrefs.SetInt("stageIs", currentStage);
+			}
+		}
+		if(currentPain>=stageGoal2 && PlayerPrefs.GetInt("Level_Position_"+currentStage)<1){
+		PlayerPrefs.SetInt("Level_Position_"+currentStage, 1);
+		newPositionUnlocked=true;
+		}
+		if(currentPain>=stageGoal3 && PlayerPrefs.GetInt("Level_Position_"+currentStage)<2){
+		PlayerPrefs.SetInt("Level_Position_"+currentStage, 2);
+		newPositionUnlocked=true;
+		}
 		ended=false;
 		}
 	
