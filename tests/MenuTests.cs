@@ -179,6 +179,9 @@ public class MenuTests
 		Game.Do ("key Escape", "press Menu quickStart");
 		Assert.Equal (3, Application.loadedLevel);
 		Game.Do ("press Stage next");
+		GameObject stage = GameObject.Find ("Stage");
+		Game.Do ("press Stage restart");
+		Assert.NotSame (stage, GameObject.Find ("Stage"));
 		Assert.Equal (4, Application.loadedLevel);
 		Game.Do ("press Stage mainMenu");
 		Assert.Equal (1, Application.loadedLevel);

@@ -149,13 +149,13 @@ public class RoundTests
 		Assert.Equal ("300", Game.Get<dfLabel> ("goalCounter").Text);
 		Assert.Contains (Game.Get<stageManager> ("Stage").winSound, AudioSource.played);
 		Assert.True (Game.Shown ("newLevelLabel") && Game.Shown ("newPositionLabel"));
-		Game.Do ("key N");
-		Assert.Equal (3, Application.loadedLevel);
-		Game.Do ("press Stage MainMenu");
+		Game.Do ("press Stage restart");
 		stages levels = Game.Get<stages> ("Menu");
 		Assert.True (levels.spriteButtons [0].IsEnabled && levels.scene1_PosButtons [2].IsEnabled);
 		Assert.False (levels.spriteButtons [1].IsEnabled);
 		Assert.True (Game.Shown ("tierPanel_1"));
+		Game.Do ("press Menu stage_1x1", "key N");
+		Assert.Equal (3, Application.loadedLevel);
 	}
 
 	[Theory]
