@@ -87,13 +87,14 @@ public static class Layouts
 		body.AddComponent<Collider> ();
 		body.AddComponent<Rigidbody> ();
 		Fill (body.AddComponent<playerScript> (), "");
+		GameObject pain = new GameObject ("PainManager") { tag = "PainManager" };
+		Fill (pain.AddComponent<PainManager> (), "");
 		foreach (string part in "Head Chest ArmL ArmR ShoulderL ShoulderR LegL LegR ThigeL ThigeR".Split (' ')) {
 			smack hit = Child (body, part).AddComponent<smack> ();
 			typeof(smack).GetField ("is_" + part).SetValue (hit, true);
+			hit.painManager = pain;
 			Fill (hit, part + ".");
 		}
-		GameObject pain = new GameObject ("PainManager") { tag = "PainManager" };
-		Fill (pain.AddComponent<PainManager> (), "");
 		new GameObject ("Crate").AddComponent<objectHitScript> ().crate = true;
 		Camera ();
 	}

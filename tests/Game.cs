@@ -64,9 +64,4 @@ static class Game
 		}
 		return text.ToString ();
 	}
-
-	public static void Send (string name, string message, object value)
-	{
-		GameObject.Find (name).SendMessage (message, value);
-	}
 }

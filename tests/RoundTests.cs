@@ -91,16 +91,17 @@ public class RoundTests
 		Game.Round ();
 		Game.Do ("click", "wait 0.1");
 		Rigidbody2D ball = Host.Scene.First (g => g.tag == "Ball").GetComponent<Rigidbody2D> ();
-		for (int i = 0; i < 2; i++) {
+		void Drag ()
+		{
 			Input.touches.Add (new Touch { phase = TouchPhase.Moved });
 			Input.touches.Add (new Touch { phase = TouchPhase.Moved });
 			Host.Frame ();
 		}
+		Drag ();
+		Drag ();
 		Assert.Equal (new Vector2 (-200, 200), ball.velocity);
 		Game.Do ("wait 0.5");
-		Input.touches.Add (new Touch { phase = TouchPhase.Moved });
-		Input.touches.Add (new Touch { phase = TouchPhase.Moved });
-		Host.Frame ();
+		Drag ();
 		Assert.Equal (new Vector2 (-400, 400), ball.velocity);
 	}
 
