@@ -91,10 +91,41 @@ public class fallCam : MonoBehaviour {
 	if(stage_10){
 	anim.SetTrigger("Cam10");
     }
-	// Stages 11 to 16, 18 and 19 fire no trigger here, so ticking those flags plays no camera
-	// intro.
+	
+	if(stage_11){
+	anim.SetTrigger("Cam11");
+	}
+	
+	if(stage_12){
+	anim.SetTrigger("Cam12");
+	}
+	
+	if(stage_13){
+	anim.SetTrigger("Cam13");
+	}
+	
+	if(stage_14){
+	anim.SetTrigger("Cam14");
+	}
+	
+	if(stage_15){
+	anim.SetTrigger("Cam15");
+	}
+	
+	if(stage_16){
+	anim.SetTrigger("Cam16");
+	}
+	
 	if(stage_17){
 	anim.SetTrigger("Cam17");
+	}
+	
+	if(stage_18){
+	anim.SetTrigger("Cam18");
+	}
+	
+	if(stage_19){
+	anim.SetTrigger("Cam19");
 	}
 	
 	if(stage_20){

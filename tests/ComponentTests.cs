@@ -99,23 +99,23 @@ public class ComponentTests
 	[Fact]
 	public void IntroCamerasSetTheTriggerOfTheTickedStage ()
 	{
-		fallCam fall = null, quiet = null;
+		fallCam fall = null, late = null;
 		flyCam fly = null;
 		Game.Stage (() => {
 			new GameObject ("IntroGuyBody").AddComponent<Animator> ();
 			fall = new GameObject ("FallCam").AddComponent<fallCam> ();
 			fall.gameObject.AddComponent<Animator> ();
 			fall.stage_4 = fall.idle = true;
-			quiet = new GameObject ("QuietCam").AddComponent<fallCam> ();
-			quiet.gameObject.AddComponent<Animator> ();
-			quiet.stage_11 = true;
+			late = new GameObject ("LateCam").AddComponent<fallCam> ();
+			late.gameObject.AddComponent<Animator> ();
+			late.stage_11 = true;
 			fly = new GameObject ("FlyCam").AddComponent<flyCam> ();
 			fly.gameObject.AddComponent<Animator> ();
 			fly.stage_11 = true;
 		});
 		Assert.Equal (new[] { "Cam4" }, fall.anim.triggers);
 		Assert.Equal (new[] { "Idle" }, fall.playerAnim.triggers);
-		Assert.Empty (quiet.anim.triggers);
+		Assert.Equal (new[] { "Cam11" }, late.anim.triggers);
 		Assert.Equal (new[] { "Cam11" }, fly.anim.triggers);
 	}
 
