@@ -13,7 +13,11 @@ public static class Program
 		Host.Frame ();
 		string line;
 		while (!Host.quit && (line = Console.ReadLine ()) != null)
-			Run (line);
+			try {
+				Run (line);
+			} catch (Exception e) {
+				Console.WriteLine ("command not understood: " + e.Message);
+			}
 	}
 
 	/// <summary>Carries out one command, then runs a frame (wait runs frames for its time).</summary>
@@ -89,7 +93,7 @@ public static class Program
 				Console.WriteLine ("label " + g.name + ": " + box.Text);
 			else if (c is dfPanel && c.IsVisible)
 				Console.WriteLine ("panel " + g.name);
-			else if ((c is dfButton || c is dfSprite) && c.IsEnabled && c.IsVisible)
+			else if ((c is dfButton || c is dfSprite || c is dfTextureSprite) && c.IsEnabled && c.IsVisible)
 				Console.WriteLine ("button " + g.name);
 		}
 	}

@@ -45,6 +45,10 @@ namespace UnityEngine
 		public static void Load (int index)
 		{
 			pendingLoad = -1;
+			if (!layouts.ContainsKey (index)) {
+				Debug.LogError ("Scene " + index + " couldn't be loaded: it is not in the build; the loaded scene stays.");
+				return;
+			}
 			foreach (GameObject g in objects)
 				g.destroyed |= !g.transform.root.gameObject.persistent;
 			objects.RemoveAll (g => g.destroyed);
