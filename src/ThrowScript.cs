@@ -81,8 +81,8 @@ public class ThrowScript : MonoBehaviour {
 		Invoke("idle", 2);
 		}
 		
-		// Held N loads the following scene index on each frame it is down.
-		if(Input.GetKey(KeyCode.N)){
+		// N loads the following scene index once per press.
+		if(Input.GetKeyDown(KeyCode.N)){
 		int lvl;
 		lvl=Application.loadedLevel;
 		lvl++;
