@@ -12,8 +12,8 @@ public class CashSpawner : MonoBehaviour {
 	public int pooledAmount=20;
 	public int maxAmount;
 
-	void OnEnable(){
-		// The pool is rebuilt on every enable; earlier pooled coins stay in the scene.
+	void Awake(){
+		// The pool is built once; disabling and enabling the spawner keeps it.
 		moneys=new List<GameObject>();
 		for (int i = 0; i < pooledAmount; i++) {
 			GameObject obj=(GameObject)Instantiate(cash[Random.Range(0,cash.Length)]);
