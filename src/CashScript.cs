@@ -726,6 +726,7 @@ public class CashScript : MonoBehaviour
 		effect.SetActive (true);
 	}
 	public void TurnEffectOff(){
+		CancelInvoke ("EffectOn");
 		effect.SetActive (false);
 		}
 

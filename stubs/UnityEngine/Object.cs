@@ -248,5 +248,10 @@ namespace UnityEngine
 		{
 			Host.invokes.RemoveAll (p => p.target == this);
 		}
+
+		public void CancelInvoke (string methodName)
+		{
+			Host.invokes.RemoveAll (p => p.target == this && p.method == methodName);
+		}
 	}
 }
