@@ -60,8 +60,8 @@ public class Bucket_Trigger : MonoBehaviour
 				StartBucket_2();
 			}
 		}
-		// timer2 starts with timer's current value, so it counts alongside the first timer and the
-		// label is hidden as the fade starts.
+		// timer2 is refilled with the full delay at each hit and counts once the fade starts, so the
+		// label is hidden one delay after that.
 		if (end) {
 			timer2-=1*Time.deltaTime;
 			if (timer2<=0) {
@@ -116,6 +116,7 @@ public class Bucket_Trigger : MonoBehaviour
 		start=true;
 		fade=false;
 		end=false;
+		timer=timers;
 		timer2=timer;
 		PointsLabel.Opacity=1;
 		PointsLabel.IsVisible=true;
