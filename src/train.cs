@@ -31,8 +31,8 @@ public class train : MonoBehaviour
 	{
 		startSpot = trainModel.transform.position;
 		
-		// First reset comes after startTime seconds, then every resetTime. Left movement waits for
-		// the first reset to set go.
+		// First reset comes after startTime seconds, then every resetTime. Horizontal movement waits
+		// for the first reset to set go.
 		InvokeRepeating("resetPosition", startTime, resetTime);
 	}
 	
@@ -43,6 +43,9 @@ public class train : MonoBehaviour
 		
 		if(!right && go)		
 		transform.Translate( Vector3.left * speed * Time.deltaTime);
+		
+		if(right && go)		
+		transform.Translate( Vector3.right * speed * Time.deltaTime);
 		
 		// **** Vertical Movement ****
 		
