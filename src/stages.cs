@@ -197,11 +197,11 @@ public class stages : MonoBehaviour
 		if(!endedGame)
 		{
 		// Loads the next build index, so stage scenes must stay consecutive in build order.
-		int stages = Application.loadedLevel;
+		int lvl = Application.loadedLevel;
 		
-		stages++;
+		lvl++;
 		
-		Application.LoadLevel(stages);
+		Application.LoadLevel(lvl);
 		}
 		
 		else
