@@ -23,7 +23,7 @@ public class Bucket_Trigger : MonoBehaviour
 	public float timer=1f;
 	public float timer2=1f;
 	public float fadeSpeed=2f;
-	private float timers;
+	private float timerDelay;
 	public dfLabel PointsLabel;
 	public dfTweenVector3 BVec3_1;
 	public dfTweenVector3 BVec3_2;
@@ -33,7 +33,7 @@ public class Bucket_Trigger : MonoBehaviour
 	{
 		PointsLabel.IsVisible=false;
 		// Keeps the set delay so both timers can be refilled after they count down.
-		timers = timer;
+		timerDelay = timer;
 	}
 	
 	// Update is called once per frame
@@ -55,7 +55,7 @@ public class Bucket_Trigger : MonoBehaviour
 		if (start) {
 			timer-=1*Time.deltaTime;
 			if (timer<=0) {
-				timer=timers;
+				timer=timerDelay;
 				start=false;
 				StartBucket_2();
 			}
@@ -65,7 +65,7 @@ public class Bucket_Trigger : MonoBehaviour
 		if (end) {
 			timer2-=1*Time.deltaTime;
 			if (timer2<=0) {
-				timer2=timers;
+				timer2=timerDelay;
 				end=false;
 				EndBucket();
 			}
@@ -116,7 +116,7 @@ public class Bucket_Trigger : MonoBehaviour
 		start=true;
 		fade=false;
 		end=false;
-		timer=timers;
+		timer=timerDelay;
 		timer2=timer;
 		PointsLabel.Opacity=1;
 		PointsLabel.IsVisible=true;
