@@ -70,7 +70,7 @@ public class CashScript : MonoBehaviour
 	/// menu.
 	/// </summary>
 	public static bool firstTime;
-	private float cashInn;
+	private float cashInDelay;
 
 
 	public double timeDouble;
@@ -117,7 +117,7 @@ public class CashScript : MonoBehaviour
 		// CheckTreasureUsed.
 		InvokeRepeating ("CheckTreasure",0f,10f);
 
-		cashInn = cashIn;
+		cashInDelay = cashIn;
 
 		NameTextBox.Text = PlayerPrefs.GetString ("Player_Name");
 		Gambler.isCPU = false;
@@ -163,12 +163,12 @@ public class CashScript : MonoBehaviour
 			// Each tick adds one coin, or 1000 plus a coin spray when a prize is queued; one tick
 			// pays only one of these.
 			if(!givePrize){
-			cashIn=cashInn;
+			cashIn=cashInDelay;
 			cash = cash + 1;
 			PlayerPrefs.SetInt ("Cash",cash);
 				}else if (givePrize){
 					//GIVE PRIZE
-					cashIn=cashInn;
+					cashIn=cashInDelay;
 					cash=cash+1000;
 					PlayerPrefs.SetInt("Cash",cash);
 					print ("cash is now "+cash);
